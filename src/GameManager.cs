@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public partial class GameManager : MonoBehaviour
+{
+    private void Awake() 
+    {
+        // Set in Awake so cars reading Instance in Start or Update find it; the last GameManager
+        // to wake wins.
+        Instance = this;
+        this.InputManager = this.GetComponentInChildren<InputManager>();
+        this.TimeManager = this.GetComponentInChildren<TimeManager>();
+    }
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class TimeManager : MonoBehaviour
+{
+    public float slowDownFactor = 0.05f;
+    public float slowDownLenght = 10f;
+
+    void Update()
+    {
+        // Unscaled time keeps recovery speed independent of the slowdown; from 0.05 it takes about
+        // 9.5 real seconds to reach 1.
+        Time.timeScale += (1f / slowDownLenght) * Time.unscaledDeltaTime;
+        Time.timeScale = Mathf.Clamp(Time.timeScale, 0f, 1.125f);
+    }
+
+    public void BulletTime()
+    {
+        Time.timeScale = slowDownFactor;
+        // Shrinks the physics step with time scale so slow motion stays smooth.
+        Time.fixedDeltaTime = Time.timeScale * 0.025f;
+    }
+}
