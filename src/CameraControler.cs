@@ -2,6 +2,11 @@ using UnityEngine;
 
 public partial class CameraControler : MonoBehaviour
 {
+    public Transform target;
+    public Vector3 offset;
+    public Vector3 eulerRotation;
+    public float damper = 1f;
+
     private void Start() 
     {
         transform.eulerAngles = eulerRotation;

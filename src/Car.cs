@@ -5,6 +5,12 @@ public partial class Car : MonoBehaviour
 {
     public float motorTorque = 1500f;
     public float maxSteer = 20f;
+    public Transform centerOfGravity;
+    public bool IsAI { get; set; }
+    public float Steer { get; set; }
+    public float Throtle { get; set; }
+    private Wheel[] wheels;
+    private Rigidbody _rigidbody;
 
     private void Start() 
     {

@@ -2,6 +2,10 @@ using UnityEngine;
 
 public partial class GameManager : MonoBehaviour
 {
+    public static GameManager Instance { get; private set; }
+    public InputManager InputManager { get; private set; }
+    public TimeManager TimeManager { get; private set; }
+
     private void Awake() 
     {
         // Set in Awake so cars reading Instance in Start or Update find it; the last GameManager

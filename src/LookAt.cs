@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class LookAt : MonoBehaviour
 {
+    public Transform target;
 
     void Update()
     {

@@ -2,6 +2,14 @@ using UnityEngine;
 
 public partial class Wheel : MonoBehaviour
 {
+    public bool steer;
+    public bool invertSteer;
+    public bool power;
+    public float SteerAngle { get; set; }
+    public float Torque { get; set; }
+    private WheelCollider wheelCollider;
+    private Transform wheelTransform;
+
     private void Start() 
     {
         wheelCollider = this.GetComponentInChildren<WheelCollider>();
