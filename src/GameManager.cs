@@ -14,4 +14,12 @@ public partial class GameManager : MonoBehaviour
         this.InputManager = this.GetComponentInChildren<InputManager>();
         this.TimeManager = this.GetComponentInChildren<TimeManager>();
     }
+
+    private void Update()
+    {
+        if(InputManager.SlowTimeInput)
+        {
+            TimeManager.BulletTime();
+        }
+    }
 }

@@ -10,7 +10,7 @@ public class TimeManager : MonoBehaviour
         // Unscaled time keeps recovery speed independent of the slowdown; from 0.05 it takes about
         // 9.5 real seconds to reach 1.
         Time.timeScale += (1f / slowDownLenght) * Time.unscaledDeltaTime;
-        Time.timeScale = Mathf.Clamp(Time.timeScale, 0f, 1.125f);
+        Time.timeScale = Mathf.Clamp(Time.timeScale, 0f, 1f);
     }
 
     public void BulletTime()
