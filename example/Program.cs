@@ -64,5 +64,5 @@ for (string line; (line = Console.ReadLine()) != null;)
     Input.keysDown = input.Contains("q") ? [KeyCode.Q] : [];
     Send("Update");
     Send("FixedUpdate");
-    Console.WriteLine($"time {Time.timeScale:F3} steer {playerWheel.steerAngle} torque {playerWheel.motorTorque} wheel {playerMesh.eulerAngles.Y} ai {aiWheel.steerAngle:F1} {aiWheel.motorTorque:F0} camera {camera.transform.position:F2} {camera.transform.eulerAngles:F0} marker {marker.transform.eulerAngles.Y:F0}");
+    Console.WriteLine($"time {Time.timeScale:F3} {Time.fixedDeltaTime:F4} steer {playerWheel.steerAngle} torque {playerWheel.motorTorque} wheel {playerMesh.eulerAngles.Y} ai {aiWheel.steerAngle:F1} {aiWheel.motorTorque:F0} camera {camera.transform.position:F2} {camera.transform.eulerAngles:F0} marker {marker.transform.eulerAngles.Y:F0}");
 }
